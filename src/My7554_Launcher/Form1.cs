@@ -1,7 +1,10 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace My7554_Launcher
@@ -74,6 +77,26 @@ namespace My7554_Launcher
 			base.TransparencyKey = Color.White;
 			base.Load += new EventHandler(this.Form1_Load);
 			base.ResumeLayout(false);
+		}
+
+		private unsafe void Form1_Load(object sender, EventArgs e)
+		{
+			this.m_hMutex = Module1.CreateMutexA(null, 1, this.Text);
+			// 183 is ERROR_ALREADY_EXISTS: another launcher holds the mutex.
+			if (Marshal.GetLastWin32Error() == 183)
+			{
+				base.Close();
+				return;
+			}
+			int id = Process.GetCurrentProcess().Id;
+			Process game = Process.Start(Path.Combine(Application.StartupPath, "Game.exe"), this.EGLiDecode1(id) + " " + this.EGLiDecode2(id) + " " + this.EGLiDecode3(id));
+			game.EnableRaisingEvents = true;
+			game.Exited += new EventHandler(this.Game_Exited);
+		}
+
+		private void Game_Exited(object sender, EventArgs e)
+		{
+			base.BeginInvoke(new MethodInvoker(base.Close));
 		}
 
 		private int EGLiDecode1(int input)
