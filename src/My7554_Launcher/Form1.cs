@@ -42,15 +42,10 @@ namespace My7554_Launcher
 
 		private unsafe void Dispose()
 		{
-			Module1.ReleaseMutex((void*)this.m_hMutex);
+			Module1.ReleaseMutex(this.m_hMutex);
 			if (this.components != null)
 			{
-				IDisposable disposable = this.components;
-				if (disposable != null)
-				{
-					disposable.Dispose();
-					return;
-				}
+				this.components.Dispose();
 			}
 		}
 
